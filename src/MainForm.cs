@@ -142,7 +142,8 @@ namespace MainMenu
                 Array.Sort(allfoundFiles);
 			        foreach (string file in allfoundFiles)
 			        {
-			            if (file.Contains("\\App\\") | file.Contains("\\Data\\") | file.Contains("\\Other\\") | file.Contains("\\%") | IconHandler.IconCount(file)==0)
+			            string winFile = file.Replace(Path.DirectorySeparatorChar, '\\');
+			            if (winFile.Contains("\\App\\") | winFile.Contains("\\Data\\") | winFile.Contains("\\Other\\") | winFile.Contains("\\%") | IconHandler.IconCount(file)==0)
                         { 
 			            }
 			            else
@@ -172,7 +173,7 @@ namespace MainMenu
 			    //Получаем из программы иконку
                 try
                 {
-                    Icon appicon = new System.Drawing.Icon(path + "\\autorun.ico");
+                    Icon appicon = new System.Drawing.Icon(Path.Combine(path, "autorun.ico"));
                     Icon = appicon;
                     notifyIcon1.Icon = appicon;
                 }
@@ -260,7 +261,7 @@ namespace MainMenu
 		}
 		void MnuHideClick(object sender, EventArgs e)
 		{
-			this.Dispose();
+			this.Hide();
 			ShowInTaskbar = false;
 			mnuShow.Enabled = true;
 			mnuHide.Enabled = false;
