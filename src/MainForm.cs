@@ -200,7 +200,7 @@ namespace MainMenu
 		
 		public void defaultPosition()
 		{
-			if(!this.Focus())
+			if(!Visible || !this.Focus())
 			{TopMost = true;this.Focus();Show();Activate();}
 			Location = new Point(Screen.GetWorkingArea(this).Width- Size.Width,Screen.GetWorkingArea(this).Height-Size.Height);
 		}
@@ -317,7 +317,7 @@ namespace MainMenu
 			switch (e.Button) //Queries which mouse button was pressed to the containig object.
 			{
 				case MouseButtons.Left:
-			if (!this.Focus())
+			if (!Visible || !this.Focus())
 				{
 			mnuShow.Enabled = false;
 			mnuHide.Enabled = true;
