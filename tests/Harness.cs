@@ -59,7 +59,7 @@ namespace MainMenu.Tests
 			return stream.ToArray();
 		}
 
-		/// <summary>Puts a managed program at the relative path: it writes ran.txt beside itself, then sleeps the seconds it is given.</summary>
+		/// <summary>Puts a managed program at the relative path: it writes ran.txt beside itself.</summary>
 		protected string Program(string relative, bool withIcon = true)
 		{
 			string built = Path.Combine(programs, withIcon ? "icon.exe" : "plain.exe");
@@ -72,9 +72,8 @@ namespace MainMenu.Tests
 				if (withIcon)
 					options.CompilerOptions = "/win32icon:" + icon;
 				CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromSource(options,
-					"class P { static void Main(string[] a) { System.IO.File.WriteAllText(System.IO.Path.Combine(" +
-					"System.AppDomain.CurrentDomain.BaseDirectory, \"ran.txt\"), \"ran\"); " +
-					"if (a.Length > 0) System.Threading.Thread.Sleep(int.Parse(a[0]) * 1000); } }");
+					"class P { static void Main() { System.IO.File.WriteAllText(System.IO.Path.Combine(" +
+					"System.AppDomain.CurrentDomain.BaseDirectory, \"ran.txt\"), \"ran\"); } }");
 				Assert.Empty(results.Errors);
 			}
 			string file = Path.Combine(Folder, relative);
@@ -85,10 +84,12 @@ namespace MainMenu.Tests
 
 		protected static T Field<T>(object owner, string name)
 		{
-			Type type = owner.GetType();
-			while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null)
-				type = type.BaseType;
-			return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+			for (Type type = owner.GetType(); ; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+				if (field != null)
+					return (T)field.GetValue(owner);
+			}
 		}
 
 		protected static void Click(MainForm form, string item)
