@@ -138,7 +138,7 @@ namespace MainMenu
 			watch.Start();
 			_k = 25;
             k = 25;
-            string[] allfoundFiles = Directory.GetFiles(path,"*.exe",SearchOption.AllDirectories);
+            string[] allfoundFiles = GetFiles(path,"*.exe").ToArray();
                 Array.Sort(allfoundFiles);
 			        foreach (string file in allfoundFiles)
 			        {
@@ -187,6 +187,24 @@ namespace MainMenu
                 }
                 toolStripTextBox1.Text = drv.VolumeLabel + "  " + path;
             }		
+		}
+		
+		/// <summary>
+		/// Файлы по маске в папке и во всех её подпапках, кроме папок, которые нельзя прочитать
+		/// </summary>
+		private static List<string> GetFiles(string folder, string mask)
+		{
+			List<string> files = new List<string>();
+			try
+			{
+				files.AddRange(Directory.GetFiles(folder, mask));
+				foreach (string dir in Directory.GetDirectories(folder))
+					files.AddRange(GetFiles(dir, mask));
+			}
+			catch (UnauthorizedAccessException)
+			{
+			}
+			return files;
 		}
 		
 		public string RemoveStart(String input, String strStr)

@@ -135,10 +135,11 @@ namespace MainMenu.Tests
 				ExceptionDispatchInfo.Capture(error).Throw();
 		}
 
-		/// <summary>Runs MainMenu as Main does and hands the loaded form to the test.</summary>
-		protected void Run(Action<MainForm> test)
+		/// <summary>Runs MainMenu as Main does, after start on the same thread, and hands the loaded form to the test.</summary>
+		protected void Run(Action<MainForm> test, Action start = null)
 		{
 			Exception error = null;
+			bool loaded = false;
 			Thread thread = new Thread(() =>
 			{
 				Directory.SetCurrentDirectory(Folder);
@@ -157,12 +158,13 @@ namespace MainMenu.Tests
 				{
 					Application.Idle -= idle;
 					MainForm form = Application.OpenForms.OfType<MainForm>().Single();
+					loaded = true;
 					try { test(form); } catch (Exception ex) { error = ex; }
 					if (!form.IsDisposed)
 						form.Dispose();
 				};
 				Application.Idle += idle;
-				try { MainForm.Main(new string[0]); } catch (Exception ex) { error = ex; }
+				try { if (start != null) start(); MainForm.Main(new string[0]); } catch (Exception ex) { error = ex; }
 				guard.Dispose();
 			});
 			thread.SetApartmentState(ApartmentState.STA);
@@ -170,6 +172,7 @@ namespace MainMenu.Tests
 			Assert.True(thread.Join(120000), "MainMenu did not end");
 			if (error != null)
 				ExceptionDispatchInfo.Capture(error).Throw();
+			Assert.True(loaded, "MainMenu did not load");
 		}
 	}
 }

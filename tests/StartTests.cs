@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -53,6 +54,30 @@ namespace MainMenu.Tests
 				Assert.False(form.Visible);
 			});
 			Assert.Empty(Messages);
+		}
+
+		[DllImport("libc")] static extern int chmod(string path, int mode);
+		[DllImport("libc")] static extern int capget(int[] header, int[] data);
+		[DllImport("libc")] static extern int capset(int[] header, int[] data);
+
+		/// <summary>Takes from this thread root's right to read any folder (CAP_DAC_OVERRIDE, CAP_DAC_READ_SEARCH).</summary>
+		static void WithoutReadOverride()
+		{
+			int[] header = { 0x20080522, 0 }, data = new int[6];
+			Assert.Equal(0, capget(header, data));
+			data[0] &= ~6;
+			Assert.Equal(0, capset(header, data));
+		}
+
+		[Fact]
+		public void StartShowsTheProgramsBesideAFolderItMayNotRead()
+		{
+			string program = Program("Tools/a.exe");
+			string locked = Path.Combine(Folder, "Locked");
+			Directory.CreateDirectory(locked);
+			chmod(locked, 0);
+			Run(form => { Console.Error.WriteLine("DBG icons=" + Icons(form).Length + " forms=" + Application.OpenForms.Count + " " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name))); Assert.Equal(new[] { program }, Icons(form)); }, WithoutReadOverride); Console.Error.WriteLine("DBG msgs=" + string.Join("|", Messages));
+			chmod(locked, 0x1ED);
 		}
 
 		[Fact]
