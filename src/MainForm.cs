@@ -236,12 +236,13 @@ namespace MainMenu
 	            pic.Location = new Point(_xQ, _yQ);		
 	            pic.Cursor = Cursors.Hand;
 	            pic.MouseClick += new MouseEventHandler(this.PictureBox_Click);
-	            ToolTip tooltip = new ToolTip();
+	            ToolTip tooltip = toolTip1;
 		        tooltip.SetToolTip(pic, file);
                 pic.Image = icon.ToBitmap();
                 Controls.Add(pic);	
 	            _xQ += _sizeMuve;
 	            i += 1;
+	            icon.Dispose();
 	            icon = null;
 	            pic = null;
 	            file = null;
@@ -567,6 +568,9 @@ namespace MainMenu
   				if (OtherPB != null && Controls[j].Name != "pictureBox6")
   				{
   					this.Controls.RemoveAt(j);
+					toolTip1.SetToolTip(OtherPB, null);
+					OtherPB.Image.Dispose();
+					OtherPB.Dispose();
                     j = j - 1;				
   				}
 			}
