@@ -39,6 +39,9 @@ namespace MainMenu
 		private static extern bool AdjustTokenPrivileges(IntPtr TokenHandle, bool DisableAllPrivileges,
 			ref TOKEN_PRIVILEGES NewState, int BufferLength, IntPtr PreviousState, IntPtr ReturnLength);
 
+		[DllImport("kernel32.dll", SetLastError = true)]
+		private static extern bool CloseHandle(IntPtr hObject);
+
 		[DllImport("user32.dll", SetLastError = true)]
 		private static extern bool ExitWindowsEx(int uFlags, int dwReason);
 
@@ -47,14 +50,21 @@ namespace MainMenu
 			if (method != ShutdownMethod.LogOff)
 			{
 				// Перезагрузке и выключению нужна привилегия SeShutdownPrivilege
-				IntPtr token;
+				IntPtr token = IntPtr.Zero;
 				TOKEN_PRIVILEGES tp = new TOKEN_PRIVILEGES();
 				tp.PrivilegeCount = 1;
 				tp.Attributes = SE_PRIVILEGE_ENABLED;
-				if (!OpenProcessToken(Process.GetCurrentProcess().Handle, TOKEN_ADJUST_PRIVILEGES | TOKEN_QUERY, out token)
-				    || !LookupPrivilegeValue(null, "SeShutdownPrivilege", out tp.Luid)
-				    || !AdjustTokenPrivileges(token, false, ref tp, 0, IntPtr.Zero, IntPtr.Zero))
-					throw new Win32Exception(Marshal.GetLastWin32Error());
+				try
+				{
+					if (!OpenProcessToken(Process.GetCurrentProcess().Handle, TOKEN_ADJUST_PRIVILEGES | TOKEN_QUERY, out token)
+					    || !LookupPrivilegeValue(null, "SeShutdownPrivilege", out tp.Luid)
+					    || !AdjustTokenPrivileges(token, false, ref tp, 0, IntPtr.Zero, IntPtr.Zero))
+						throw new Win32Exception(Marshal.GetLastWin32Error());
+				}
+				finally
+				{
+					CloseHandle(token);
+				}
 			}
 			if (!ExitWindowsEx((int)method, 0))
 				throw new Win32Exception(Marshal.GetLastWin32Error());

@@ -65,8 +65,8 @@ namespace MainMenu.Tests
 			string[] calls = Logged().Where(line => !line.StartsWith("OpenProcessToken") && !line.StartsWith("LookupPrivilegeValue")).ToArray();
 			Assert.Equal(new[] {
 				"ExitWindowsEx 0 0",
-				"AdjustTokenPrivileges 0x1 0 luid=19 attributes=2", "ExitWindowsEx 2 0",
-				"AdjustTokenPrivileges 0x1 0 luid=19 attributes=2", "ExitWindowsEx 8 0",
+				"AdjustTokenPrivileges 0x1 0 luid=19 attributes=2", "CloseHandle 0x1", "ExitWindowsEx 2 0",
+				"AdjustTokenPrivileges 0x1 0 luid=19 attributes=2", "CloseHandle 0x1", "ExitWindowsEx 8 0",
 				"LockWorkStation" }, calls);
 		}
 
