@@ -18,10 +18,12 @@ namespace MainMenu
 
 		void Button1Click(object sender, EventArgs e)
 		{
-			OpenFileDialog openFileDialog1 = new OpenFileDialog();
-			if (openFileDialog1.ShowDialog() == DialogResult.OK)
+			using (OpenFileDialog openFileDialog1 = new OpenFileDialog())
 			{
-				textBox1.Text = openFileDialog1.FileName;
+				if (openFileDialog1.ShowDialog() == DialogResult.OK)
+				{
+					textBox1.Text = openFileDialog1.FileName;
+				}
 			}
 		}
 
