@@ -76,7 +76,7 @@ namespace MainMenu.Tests
 			string locked = Path.Combine(Folder, "Locked");
 			Directory.CreateDirectory(locked);
 			chmod(locked, 0);
-			Run(form => { Console.Error.WriteLine("DBG icons=" + Icons(form).Length + " forms=" + Application.OpenForms.Count + " " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name))); Assert.Equal(new[] { program }, Icons(form)); }, WithoutReadOverride); Console.Error.WriteLine("DBG msgs=" + string.Join("|", Messages));
+			Run(form => Assert.Equal(new[] { program }, Icons(form)), WithoutReadOverride);
 			chmod(locked, 0x1ED);
 		}
 
