@@ -236,8 +236,7 @@ namespace MainMenu
 	            pic.Location = new Point(_xQ, _yQ);		
 	            pic.Cursor = Cursors.Hand;
 	            pic.MouseClick += new MouseEventHandler(this.PictureBox_Click);
-	            ToolTip tooltip = toolTip1;
-		        tooltip.SetToolTip(pic, file);
+		        toolTip1.SetToolTip(pic, file);
                 pic.Image = icon.ToBitmap();
                 Controls.Add(pic);	
 	            _xQ += _sizeMuve;
