@@ -256,12 +256,12 @@ namespace MainMenu
 			switch (e.Button)
 			{
 				case MouseButtons.Left:
-					PictureBox MyPicBoxRight = (PictureBox)sender;
-					this.PortableNew((string) MyPicBoxRight.Tag); // sender under the mouse pointer
+					PictureBox MyPicBoxLeft = (PictureBox)sender;
+					this.PortableNew((string) MyPicBoxLeft.Tag); // sender under the mouse pointer
 				    break;
 				case MouseButtons.Right:
-					PictureBox MyPicBoxLeft = (PictureBox)sender;
-					this.Portable((string) MyPicBoxLeft.Tag); // sender under the mouse pointer
+					PictureBox MyPicBoxRight = (PictureBox)sender;
+					this.Portable((string) MyPicBoxRight.Tag); // sender under the mouse pointer
 					break;					
 			}
 		}
