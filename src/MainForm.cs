@@ -84,7 +84,7 @@ namespace MainMenu
 			toolTip1.SetToolTip(this.pictureBox6, st);
 		}
 		
-		public void Portable(string fpath)
+		public void OpenProgramFolder(string fpath)
 		{
 			try 
 			{ 
@@ -104,7 +104,7 @@ namespace MainMenu
 				 } 
 		}
 		
-		public void PortableNew(string ffile)
+		public void StartProgram(string ffile)
 		{
 			try 
 			{ 
@@ -129,7 +129,7 @@ namespace MainMenu
 		{
 			path = Directory.GetCurrentDirectory();
 			DriveInfo drv = new DriveInfo(path);
-            getDriverSize();
+            getDriveSize();
             GetAllExe(drv);
             defaultPosition();
 		}
@@ -151,7 +151,7 @@ namespace MainMenu
 			                    if (i <= _k)
 			                    {
 			                    	watch.Stop();
-			                        GreateIcon(file, ref _xQ, ref _yQ);
+			                        CreateIcon(file, ref _xQ, ref _yQ);
 			                        watch.Start();
 			                    }	                
 			                    else
@@ -160,7 +160,7 @@ namespace MainMenu
 			                        _yQ = ((_k / k) * _yQMuve);
 			                        _k += k;
 			                        watch.Stop();
-									GreateIcon(file, ref _xQ, ref _yQ);
+									CreateIcon(file, ref _xQ, ref _yQ);
 			                        watch.Start();
 			                    } 
 			            }
@@ -223,7 +223,7 @@ namespace MainMenu
 			Location = new Point(Screen.GetWorkingArea(this).Width- Size.Width,Screen.GetWorkingArea(this).Height-Size.Height);
 		}
 		
-		private void GreateIcon(string file, ref int _xQ, ref int _yQ)
+		private void CreateIcon(string file, ref int _xQ, ref int _yQ)
 		{	
 			try{
 				Icon icon = Icon.ExtractAssociatedIcon(file);
@@ -257,11 +257,11 @@ namespace MainMenu
 			{
 				case MouseButtons.Left:
 					PictureBox MyPicBoxLeft = (PictureBox)sender;
-					this.PortableNew((string) MyPicBoxLeft.Tag); // sender under the mouse pointer
+					this.StartProgram((string) MyPicBoxLeft.Tag); // sender under the mouse pointer
 				    break;
 				case MouseButtons.Right:
 					PictureBox MyPicBoxRight = (PictureBox)sender;
-					this.Portable((string) MyPicBoxRight.Tag); // sender under the mouse pointer
+					this.OpenProgramFolder((string) MyPicBoxRight.Tag); // sender under the mouse pointer
 					break;					
 			}
 		}
@@ -306,10 +306,10 @@ namespace MainMenu
 		}
 		void NotifyIcon1MouseMove(object sender, MouseEventArgs e)
 		{
-			getDriverSize();	
+			getDriveSize();	
 		}
 		
-		private void getDriverSize()
+		private void getDriveSize()
 		{
 			DriveInfo drv = new DriveInfo(path); //диск с запущенным exe
 			long DriveFreeSpace = (drv.AvailableFreeSpace) / 1048576; // количество свободной памяти в мегабайтах                
@@ -396,7 +396,7 @@ namespace MainMenu
 			{
 			}
 		}
-		void MainC()
+		void ShowCalendar()
 		{
 			MainCalendar frm = new MainCalendar();
 			frm.Show();
@@ -419,7 +419,7 @@ namespace MainMenu
 		void ToolStripMenuItem1Click(object sender, EventArgs e)
 		{
 	// Code for date
-			MainC();
+			ShowCalendar();
 		}
 		private void killOtherProcess()
 		{
@@ -497,16 +497,16 @@ namespace MainMenu
 		
 		void ToolStripMenuItem2Click(object sender, EventArgs e)
 		{
-			GetRuningProcesses();
+			KillDriveProcesses();
 			this.Dispose();
 		}
 		
 		private void Button1Click(object sender, EventArgs e)
 		{
-			GetRuningProcesses();
+			KillDriveProcesses();
 		}
 		
-		public void GetRuningProcesses()
+		public void KillDriveProcesses()
 		{
 	        Process[] processes = Process.GetProcesses();
 			foreach (var process in processes)
@@ -559,7 +559,7 @@ namespace MainMenu
 		void ScanFolderClick(object sender, EventArgs e)
 		{
 			DriveInfo drv = new DriveInfo(path);
-			getDriverSize();
+			getDriveSize();
 			
 			for (int j = 0; j < Controls.Count; j++)
 			{
