@@ -42,14 +42,14 @@ namespace MainMenu
 		#endregion
 
 		private int _size = 25;
-		private int _sizeMuve = 27;
-		private int i = 1;
-		private int _k = 10;
-		private int k = 10;
+		private int _sizeMove = 27;
+		private int _iconNumber = 1;
+		private int _rowLastIcon = 10;
+		private int _rowLength = 10;
 		private int _x = 50;
 		private int _xQ = 50;
 		private int _yQ = 2;
-		private int _yQMuve = 27;
+		private int _yQMove = 27;
 		
 		private bool cdStatus = true;
 		
@@ -136,8 +136,8 @@ namespace MainMenu
 		private void GetAllExe(DriveInfo drv)
 		{
 			watch.Start();
-			_k = 25;
-            k = 25;
+			_rowLastIcon = 25;
+            _rowLength = 25;
             string[] allfoundFiles = GetFiles(path,"*.exe").ToArray();
                 Array.Sort(allfoundFiles);
 			        foreach (string file in allfoundFiles)
@@ -148,7 +148,7 @@ namespace MainMenu
 			            }
 			            else
 			            {
-			                    if (i <= _k)
+			                    if (_iconNumber <= _rowLastIcon)
 			                    {
 			                    	watch.Stop();
 			                        CreateIcon(file, ref _xQ, ref _yQ);
@@ -157,8 +157,8 @@ namespace MainMenu
 			                    else
 			                    {
 			                    	_xQ = _x;
-			                        _yQ = ((_k / k) * _yQMuve);
-			                        _k += k;
+			                        _yQ = ((_rowLastIcon / _rowLength) * _yQMove);
+			                        _rowLastIcon += _rowLength;
 			                        watch.Stop();
 									CreateIcon(file, ref _xQ, ref _yQ);
 			                        watch.Start();
@@ -239,8 +239,8 @@ namespace MainMenu
 		        toolTip1.SetToolTip(pic, file);
                 pic.Image = icon.ToBitmap();
                 Controls.Add(pic);	
-	            _xQ += _sizeMuve;
-	            i += 1;
+	            _xQ += _sizeMove;
+	            _iconNumber += 1;
 	            icon.Dispose();
 	            icon = null;
 	            pic = null;
@@ -573,9 +573,9 @@ namespace MainMenu
                     j = j - 1;				
   				}
 			}
-			i = 1;
-            _k = 10;
-            k = 10;
+			_iconNumber = 1;
+            _rowLastIcon = 10;
+            _rowLength = 10;
             _x = 50;
             _xQ = 50;
             _yQ = 2;
