@@ -57,7 +57,6 @@ namespace MainMenu
 		public string file;
 		public string filePath;
 		public string path;
-		private PictureBox pic;
 		
 		[DllImport("user32.dll")]
 		private static extern void LockWorkStation();
@@ -78,7 +77,6 @@ namespace MainMenu
 			MinimizeBox = false;
 			MaximizeBox = false;
 			
-			ToolTip toolTip1 = new ToolTip();
 			// Установить всплывающую подсказку.
 			string st = "\r\n    示 例 团 队 \r\n        汉化 \r\n QQ0000000000";
 			toolTip1.SetToolTip(this.pictureBox6, st);
@@ -173,7 +171,7 @@ namespace MainMenu
 			    //Получаем из программы иконку
                 try
                 {
-                    Icon appicon = new System.Drawing.Icon(Path.Combine(path, "autorun.ico"));
+                    Icon appicon = new Icon(Path.Combine(path, "autorun.ico"));
                     Icon = appicon;
                     notifyIcon1.Icon = appicon;
                 }
@@ -227,7 +225,7 @@ namespace MainMenu
 		{	
 			try{
 				Icon icon = Icon.ExtractAssociatedIcon(file);
-                pic = new PictureBox();
+                PictureBox pic = new PictureBox();
                 pic.Name = file;
                 pic.Tag = file;
                 pic.Text = file;
@@ -242,9 +240,6 @@ namespace MainMenu
 	            _xQ += _sizeMove;
 	            _iconNumber += 1;
 	            icon.Dispose();
-	            icon = null;
-	            pic = null;
-	            file = null;
 			} 
 			catch (Exception) 
 			{
@@ -407,12 +402,12 @@ namespace MainMenu
 			try
 			{
 				
-				IPHostEntry ipEntry = Dns.GetHostEntry("www.google.com");
-		    	System.Windows.Forms.MessageBox.Show("Интернет соединение присутствует");
+				Dns.GetHostEntry("www.google.com");
+		    	MessageBox.Show("Интернет соединение присутствует");
 			}
 			catch
 			{
-				System.Windows.Forms.MessageBox.Show("Интернет соединение отсутствует \n \n Проверьте параметры и попробуйте снова");
+				MessageBox.Show("Интернет соединение отсутствует \n \n Проверьте параметры и попробуйте снова");
 			}
 		}
 		
@@ -522,7 +517,7 @@ namespace MainMenu
 		                process.Kill();}
 					}
 				}
-		        catch (Exception ex){string msg = ex.Message;}
+		        catch (Exception){}
 	        }
 		}
 		
