@@ -509,9 +509,9 @@ namespace MainMenu
 		        try{		        	
 		        	string procpath= process.MainModule.FileName;
 		        	string selfpath = Path.GetFullPath(Application.ExecutablePath);
-		        	string procd = procpath.Remove(2);
-		        	string mainmpath = path.Remove(2);
-		        	if (procd == mainmpath)
+		        	string procDrive = procpath.Remove(2);
+		        	string mainDrive = path.Remove(2);
+		        	if (procDrive == mainDrive)
 		                { if (procpath == selfpath){}
 		                else{
 		                process.Kill();}
